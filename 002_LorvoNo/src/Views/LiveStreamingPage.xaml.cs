@@ -1,0 +1,141 @@
+using System;
+using LorvoNo.Logging;
+using LorvoNo.Models;
+using Microsoft.AspNet.SignalR.Client;
+using Newtonsoft.Json;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace LorvoNo.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LiveStreamingPage : ContentPage
+    {
+        /// <summary>
+        /// Stream whose RtmpUrl feeds the broadcaster and whose StreamGuid names the chat group
+        /// joined and stamped on sent messages.
+        /// </summary>
+        private readonly StreamObject _streamObject;
+
+        HubConnection connection;
+
+        IHubProxy myHub;
+
+        public LiveStreamingPage(StreamObject streamObject)
+        {
+            InitializeComponent();
+
+            _streamObject = streamObject;
+
+            LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
+
+            NavigationPage.SetHasNavigationBar(this, false);
+            LiveStreamVieww.UpdateStatus += LiveStreamView_UpdateStatus;
+        }
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // The URL is set again on every appearance, as well as in the constructor, so the view
+            // holds this stream's target whenever the page is shown.
+            LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
+
+
+            connection = new HubConnection("https://stream-manager.example");
+
+            myHub = connection.CreateHubProxy("chathub");
+
+            // Invoke below needs a started connection, so this await must finish first.
+            await connection.Start();
+
+            myHub.On<ChatMessage>("NewChatMessage", Handler);
+
+            // Joining with this stream's guid is what makes NewChatMessage deliver messages for
+            // this broadcast.
+            await myHub.Invoke("ConnectToChat", _streamObject.StreamGuid);
+
+        }
+
+        private void Handler(ChatMessage chatMessage)
+        {
+            // Hub callbacks can arrive off the UI thread, and the label has to be added to the
+            // layout on the main thread.
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                AddChat(chatMessage.User.FirstName, chatMessage.Content);
+            });
+        }
+
+        private void AddChat(string name, string message)
+        {
+            Label label = new Label();
+            label.Text = $"{name}: {message}";
+            label.Margin = 3;
+            label.TextColor = Color.White;
+            label.FontAttributes = FontAttributes.Bold;
+            label.HorizontalTextAlignment = TextAlignment.Start;
+            label.VerticalTextAlignment = TextAlignment.Center;
+            StackLayoutMessages.Children.Add(label);
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+        }
+
+        protected override bool OnBackButtonPressed()
+        {
+            // Returning true swallows the hardware back button, so the page is only left through
+            // Stop, which ends the stream before popping.
+            return true;
+        }
+
+        private void LiveStreamView_UpdateStatus(object sender, string e)
+        {
+            LabelStatus.Text = e;
+        }
+
+        private void ButtonFlipCamera_OnClicked(object sender, EventArgs e)
+        {
+            LiveStreamVieww.OnFlipCamera();
+        }
+
+        private async void Button_OnClicked(object sender, EventArgs e)
+        {
+            // Empty or whitespace-only text is never sent, but the entry is still cleared below.
+            if (!string.IsNullOrWhiteSpace(EntryMessage.Text))
+            {
+                // Outgoing messages always carry the fixed display name "Agent".
+                ChatMessage chatMessage = new ChatMessage()
+                {
+                    User = new User(){FirstName = "Agent"},
+                    Content = EntryMessage.Text,
+                    MessageGuid = Guid.NewGuid(),
+                    StreamGuid = _streamObject.StreamGuid,
+                };
+
+                await myHub.Invoke("Send", chatMessage);
+            }
+
+            EntryMessage.Text = "";
+
+        }
+
+        private async void ButtonStop_OnClicked(object sender, EventArgs e)
+        {
+            bool stop = await DisplayAlert("Stop Stream", "Are you sure you want to stop the stream?", "Yes",
+                "No");
+
+            if (!stop)
+            {
+                return;
+            }
+
+            // The stream is stopped before navigating away, so the broadcast ends together with
+            // the page.
+            LiveStreamVieww.OnStopStream();
+            await Navigation.PopAsync();
+        }
+    }
+}

@@ -1,0 +1,119 @@
+using LorvoNo.Controls;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace LorvoNo.Views
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class WebViewPage : ContentPage
+	{
+		private ToolbarItem backButton;
+		private ToolbarItem homeButton;
+		private string _url;
+		private LoadingOverlay _loading;
+
+		public WebViewPage (string source)
+		{
+			InitializeComponent ();
+
+			// The overlay is attached to RootGrid, so it covers the web view while a page loads.
+			_loading = new LoadingOverlay(RootGrid);
+
+			_url = source;
+
+			hybridWebView.Source = _url;
+			hybridWebView.Navigating += HybridWebView_Navigating;
+			hybridWebView.Navigated += HybridWebView_Navigated;
+
+			backButton = new ToolbarItem();
+			backButton.Text = "Back";
+			backButton.Clicked += BackButton_Clicked;
+			ToolbarItems.Add(backButton);
+
+			homeButton = new ToolbarItem();
+			homeButton.Text = "Home";
+			homeButton.Clicked += HomeButton_Clicked;
+			ToolbarItems.Add(homeButton);
+		}
+
+		private void BackButton_Clicked(object sender, System.EventArgs e)
+		{
+			hybridWebView.GoBack();
+		}
+
+		private void HomeButton_Clicked(object sender, System.EventArgs args)
+		{
+			Navigation.PopAsync();
+		}
+
+		private void HybridWebView_Navigated(object sender, CookieNavigatedEventArgs args)
+		{
+			_loading.Hide();
+
+			var x = new List<Cookie>();
+			foreach (Cookie cookie in args.Cookies)
+			{
+				x.Add(cookie);
+			}
+			// Takes the first cookie whose name starts with wordpress_logged_in and keeps the text
+			// before the first '%'. For "agent1%7C1700%7Cabc" that is "agent1".
+			var c = x.FirstOrDefault(y => y.Name.StartsWith("wordpress_logged_in"))?.Value?.Split('%').FirstOrDefault();
+
+			// Navigations without that cookie leave the stored agent name as it was.
+			if(!string.IsNullOrWhiteSpace(c))
+			{
+				LocalAppData.Instance.AgentName = c;
+			}
+
+			// Copies the web view's IsEnabled, not whether a back entry exists, so Back stays on
+			// even on the first page.
+			backButton.IsEnabled = hybridWebView.IsEnabled;
+		}
+
+		private void HybridWebView_Navigating(object sender, CookieNavigationEventArgs args)
+		{
+			_loading.Show();
+		}
+
+		protected override void OnAppearing()
+		{
+			base.OnAppearing();
+
+			// Reloads the starting URL each time the page appears, dropping wherever the user had
+			// navigated.
+			hybridWebView.Source = _url;
+		}
+
+		protected override void OnDisappearing()
+		{
+			base.OnDisappearing();
+
+			// Handlers are removed when the page disappears and never re-added in OnAppearing, so
+			// after a return the overlay and agent-name capture stop working.
+			hybridWebView.Navigating -= HybridWebView_Navigating;
+			hybridWebView.Navigated -= HybridWebView_Navigated;
+			homeButton.Clicked -= HomeButton_Clicked;
+			backButton.Clicked -= BackButton_Clicked;
+		}
+
+		void WebViewMain_Navigating(object sender, WebNavigatingEventArgs e)
+		{
+			
+		}
+	}
+
+	public delegate void WebViewNavigatedHandler(object sender, CookieNavigatedEventArgs args);
+	public delegate void WebViewNavigatingHandler(object sender, CookieNavigationEventArgs args);
+
+	public enum CookieNavigationMode
+	{
+		Back,
+		Forward,
+		New,
+		Refresh,
+		Reset
+	}
+}
