@@ -24,7 +24,7 @@ namespace LorvoNo.Views
             {
                 _loadingOverlay.Show();
                 var httpClient = new HttpClient();
-                var loginReturn = await httpClient.GetAsync("https://streammanager.example" + $"/api/agent/login?username={Uri.EscapeDataString(usernameEntry.Text.Trim())}&password={Uri.EscapeDataString(passwordEntry.Text.Trim())}");
+                var loginReturn = await httpClient.GetAsync(Constants.StreamManagerrBaseUrl + $"/api/agent/login?username={Uri.EscapeDataString(usernameEntry.Text.Trim())}&password={Uri.EscapeDataString(passwordEntry.Text.Trim())}");
                 var loginReturnString = await loginReturn.Content.ReadAsStringAsync();
 
                 if (loginReturn.StatusCode != HttpStatusCode.OK)
@@ -48,7 +48,7 @@ namespace LorvoNo.Views
 
         private async void ButtonRegister_OnClicked(object sender, EventArgs e)
         {
-            await Navigation.PushAsync(new WebViewPage("https://www.signup-portal.example/agent-signup/"));
+            await Navigation.PushAsync(new WebViewPage(Constants.PageAgentRegister));
         }
     }
 }

@@ -92,7 +92,7 @@ namespace LorvoNo.Views
                 return;
             }
 
-            await Navigation.PushAsync(new WebViewPage("https://www.realty.example/wp-login.php"));
+            await Navigation.PushAsync(new WebViewPage(Constants.PageLogin));
         }
 
         async void ImageSearchTapGesture(object sender, EventArgs eventArgs)
@@ -107,7 +107,7 @@ namespace LorvoNo.Views
                 return;
             }
 
-            await Navigation.PushAsync(new WebViewPage("https://www.realty.example/search/"));
+            await Navigation.PushAsync(new WebViewPage(Constants.PagePropertySearch));
         }
 
         async void ImageLiveStreamTapGesture(object sender, EventArgs e)

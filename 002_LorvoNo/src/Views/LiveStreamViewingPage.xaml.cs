@@ -73,7 +73,7 @@ namespace LorvoNo.Views
 
             await PlaybackController.Play();
 
-            connection  = new HubConnection("https://chat-hub.example");
+            connection  = new HubConnection(Constants.StreamManagerrBaseUrl);
             myHub = connection.CreateHubProxy("chathub");
             // The handler is registered after the connection starts, so messages arriving before
             // it is attached are not shown.

@@ -42,7 +42,7 @@ namespace LorvoNo.Views
             LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
 
 
-            connection = new HubConnection("https://stream-manager.example");
+            connection = new HubConnection(Constants.StreamManagerrBaseUrl);
 
             myHub = connection.CreateHubProxy("chathub");
 

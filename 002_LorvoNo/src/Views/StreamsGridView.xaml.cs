@@ -6,10 +6,8 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using LorvoNo.Controls;
-using LorvoNo.Interfaces;
 using LorvoNo.Logging;
 using LorvoNo.Models;
-using LorvoNo.Pages;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -87,7 +85,7 @@ namespace LorvoNo.Views
 
                 //Hit Agent for stream list
 
-                var response = await client.GetAsync("https://streams.example/api/stream");
+                var response = await client.GetAsync($"{Constants.StreamManagerrBaseUrl}/api/stream");
 
                 var resultContent = await response.Content.ReadAsStringAsync();
 

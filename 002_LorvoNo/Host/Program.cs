@@ -1,0 +1,29 @@
+using System;
+using PhoneStandIn;
+
+namespace LorvoNo.Host
+{
+    /// <summary>
+    /// The start: what the phone's platform project does. It sets the phone going, joins the
+    /// app's views to their renderers, loads the app and hands it the user's typed commands.
+    /// </summary>
+    public static class Program
+    {
+        public static Phone Start()
+        {
+            return Phone.Start(() => new App());
+        }
+
+        public static void Main()
+        {
+            var phone = Start();
+            Console.WriteLine(Phone.Help);
+            Console.WriteLine(phone.Screen());
+            while (!phone.HasQuit)
+            {
+                Console.Write("> ");
+                Console.WriteLine(phone.Do(Console.ReadLine()));
+            }
+        }
+    }
+}
