@@ -28,7 +28,7 @@ namespace Net.Sydabex.Yasea {
 		/// the sender given at construction, and an event with no subscribers is a silent no-op.
 		/// </summary>
 		[global::Android.Runtime.Register ("mono/net/sydabex/yasea/SrsEncodeHandler_SrsEncodeListenerImplementor")]
-		internal sealed class ISrsEncodeListenerImplementor : global::Java.Lang.Object, ISrsEncodeListener {
+		public sealed class ISrsEncodeListenerImplementor : global::Java.Lang.Object, ISrsEncodeListener {
 		
 			object sender;
 

@@ -588,7 +588,7 @@ namespace Net.Sydabex.Yasea {
 		/// sender is passed as the first argument to every handler.
 		/// </summary>
 		[global::Android.Runtime.Register ("mono/net/sydabex/yasea/SrsRecordHandler_SrsRecordListenerImplementor")]
-		internal sealed class ISrsRecordListenerImplementor : global::Java.Lang.Object, global::Net.Sydabex.Yasea.SrsRecordHandler.ISrsRecordListener {
+		public sealed class ISrsRecordListenerImplementor : global::Java.Lang.Object, global::Net.Sydabex.Yasea.SrsRecordHandler.ISrsRecordListener {
 
 			object sender;
 

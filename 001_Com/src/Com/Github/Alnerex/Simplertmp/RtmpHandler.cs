@@ -1119,7 +1119,7 @@ namespace Com.Github.Alnerex.Simplertmp {
 		/// class name in the attribute must match the registered wrapper.
 		/// </summary>
 		[global::Android.Runtime.Register ("mono/com/github/alnerex/simplertmp/RtmpHandler_RtmpListenerImplementor")]
-		internal sealed class IRtmpListenerImplementor : global::Java.Lang.Object, IRtmpListener {
+		public sealed class IRtmpListenerImplementor : global::Java.Lang.Object, IRtmpListener {
 
 			/// <summary>
 			/// This is passed as the sender to every handler. It is set once in the constructor.

@@ -277,7 +277,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
     /// virtual members below.
     /// </summary>
     [global::Android.Runtime.Register ("com/github/alnerex/simplertmp/io/RtmpConnection", DoNotGenerateAcw=true)]
-    public class RtmpConnection : global::Java.Lang.Object, global::Com.Github.Alnerex.Simplertmp.IO.IRtmpPublisher {
+    public class RtmpConnection : global::Java.Lang.Object, global::Com.Github.Alnerex.Simplertmp.IRtmpPublisher {
 
         internal static   IntPtr java_class_handle;
         internal static   IntPtr class_ref {

@@ -1,0 +1,52 @@
+using System;
+using Android.Runtime;
+
+namespace Net.Sydabex.Yasea {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='net.sydabex.yasea']/class[@name='SrsCameraView']"
+	[global::Android.Runtime.Register ("net/sydabex/yasea/SrsCameraView", DoNotGenerateAcw=true)]
+	public class SrsCameraView : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("net/sydabex/yasea/SrsCameraView", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (SrsCameraView); }
+		}
+
+		protected SrsCameraView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor_Landroid_content_Context_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='net.sydabex.yasea']/class[@name='SrsCameraView']/constructor[@name='SrsCameraView' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[Register (".ctor", "(Landroid/content/Context;)V", "")]
+		public unsafe SrsCameraView (global::Android.Content.Context context) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (context);
+			if (GetType () != typeof (SrsCameraView)) {
+				SetHandle (
+						JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;)V", __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;)V", __args);
+				return;
+			}
+
+			if (id_ctor_Landroid_content_Context_ == IntPtr.Zero)
+				id_ctor_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;)V");
+			SetHandle (
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_, __args),
+					JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_, __args);
+		}
+	}
+}
