@@ -1,4 +1,5 @@
 using System;
+using LorvoNo.Views;
 using PhoneStandIn;
 
 namespace LorvoNo.Host
@@ -11,6 +12,7 @@ namespace LorvoNo.Host
     {
         public static Phone Start()
         {
+            Phone.Register<CookieWebView>(view => new CookieWebViewRenderer(view));
             return Phone.Start(() => new App());
         }
 

@@ -97,7 +97,6 @@ namespace LorvoNo
 				return _categoriesCache;
 			}
 
-			if (_categoriesCache == null || !_categoriesCache.Any())
 			{
 				_categoriesCache = await ServerHelper.FetchCategories();
 			}

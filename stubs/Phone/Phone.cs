@@ -64,6 +64,12 @@ namespace PhoneStandIn
                 app.SendStart();
                 return app;
             });
+            // As a platform does, the process ends a moment after the app's own handlers have run.
+            AppDomain.CurrentDomain.UnhandledException += (sender, e) =>
+            {
+                Console.WriteLine($"[phone] the app stopped: {(e.ExceptionObject as Exception)?.Message}");
+                Thread.Sleep(1000);
+            };
             phone.Settle();
             return phone;
         }

@@ -1,28 +1,87 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using LorvoNo.Host;
+using Microsoft.AspNetCore.Builder;
 using PhoneStandIn;
+using Plugin.Connectivity;
+using StreamManager;
+using Xamarin.Forms;
 using Xunit;
 
 namespace LorvoNo.Tests
 {
-    /// <summary>One phone (its own HOME) running the app as the host starts it, shared by the app's tests.</summary>
-    public sealed class AppFixture
+    /// <summary>
+    /// The stand-in server on a free loopback port, and one phone (its own HOME) running the app as
+    /// the host starts it with both server settings pointing at that server.
+    /// </summary>
+    public sealed class AppFixture : IDisposable
     {
+        WebApplication _server;
+
         public AppFixture()
         {
             Home = Path.Combine(Path.GetTempPath(), "lorvono-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ServerUrl = $"http://127.0.0.1:{((IPEndPoint) listener.LocalEndpoint).Port}";
+            listener.Stop();
+            Environment.SetEnvironmentVariable("LORVONO_STREAM_MANAGER_URL", ServerUrl);
+            Environment.SetEnvironmentVariable("LORVONO_PORTAL_URL", ServerUrl);
+            StartServer();
             Phone = Program.Start();
         }
 
         public string Home { get; }
+        public string ServerUrl { get; }
         public Phone Phone { get; }
 
         /// <summary>Types a command and returns the screen after it.</summary>
         public string Do(string command) => Phone.Do(command);
+
+        /// <summary>What the stand-ins print while the action runs.</summary>
+        public string Printed(Action action)
+        {
+            var original = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(printed);
+            try { action(); }
+            finally { Console.SetOut(original); }
+            return printed.ToString();
+        }
+
+        public void StartServer()
+        {
+            _server = StreamManagerServer.Create(new[] { "--urls", ServerUrl });
+            _server.StartAsync().GetAwaiter().GetResult();
+        }
+
+        public void StopServer()
+        {
+            _server.StopAsync().GetAwaiter().GetResult();
+            _server.DisposeAsync().AsTask().GetAwaiter().GetResult();
+        }
+
+        /// <summary>Back on the home page with no alert open and the connection up, as a fresh start.</summary>
+        public void Reset()
+        {
+            while (Phone.Alert != null) Do("no");
+            CrossConnectivity.Current.IsConnectedOverride = null;
+            Phone.Main.Invoke(() =>
+            {
+                var navigation = Phone.App.MainPage.Navigation;
+                while (navigation.ModalStack.Any()) navigation.PopModalAsync(false);
+                return ((NavigationPage) Phone.App.MainPage).PopToRootAsync(false);
+            });
+            Phone.Settle();
+        }
+
+        public void Dispose() => StopServer();
     }
 
     [CollectionDefinition("app")]
