@@ -51,7 +51,8 @@ public static class ChatHub
             }
             if (action == "ping")
                 return Results.Json(new { Response = "pong" });
-            if (!connections.TryGetValue(req.Query["connectionToken"].ToString(), out var conn))
+            var token = req.Query["connectionToken"].ToString();
+            if (!connections.TryGetValue(token, out var conn))
                 return Results.BadRequest("Unknown connection token");
             switch (action)
             {
@@ -70,9 +71,9 @@ public static class ChatHub
                 case "send":
                     // The client posts "data=<invocation JSON>" form-encoded, without a Content-Type.
                     var form = QueryHelpers.ParseQuery(await new StreamReader(req.Body).ReadToEndAsync());
-                    return Raw(Invoke(JsonNode.Parse(form["data"].ToString()), req.Query["connectionToken"], connections, groups));
+                    return Raw(Invoke(JsonNode.Parse(form["data"].ToString()), token, connections, groups));
                 case "abort":
-                    connections.TryRemove(req.Query["connectionToken"].ToString(), out _);
+                    connections.TryRemove(token, out _);
                     lock (conn)
                     {
                         conn.Aborted = true;
@@ -80,7 +81,7 @@ public static class ChatHub
                     }
                     lock (groups)
                         foreach (var members in groups.Values)
-                            members.Remove(req.Query["connectionToken"]);
+                            members.Remove(token);
                     return Results.Ok();
                 default:
                     return Results.NotFound();
