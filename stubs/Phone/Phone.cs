@@ -226,7 +226,7 @@ namespace PhoneStandIn
             _top = top;
             App.MainPage.IsPlatformEnabled = true;
             top.IsPlatformEnabled = true;
-            if (old != null && !IsPopup(top) && Shown(old)) old.SendDisappearing();
+            if (old != null && !IsPopup(top)) old.SendDisappearing();
             if (!_renderers.ContainsKey(top))
             {
                 _renderers[top] = Views(top).Where(v => RendererFactories.ContainsKey(v.Element.GetType()))

@@ -7,6 +7,8 @@ using LorvoNo.Host;
 using Microsoft.AspNetCore.Builder;
 using PhoneStandIn;
 using Plugin.Connectivity;
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
 using StreamManager;
 using Xamarin.Forms;
 using Xunit;
@@ -55,6 +57,19 @@ namespace LorvoNo.Tests
             return printed.ToString();
         }
 
+        /// <summary>The screen once it shows the text, as a user waits for it.</summary>
+        public string WaitFor(string text)
+        {
+            var screen = Phone.Screen();
+            for (var tries = 0; tries < 100 && !screen.Contains(text); tries++)
+            {
+                System.Threading.Thread.Sleep(100);
+                screen = Phone.Screen();
+            }
+            Assert.Contains(text, screen);
+            return screen;
+        }
+
         public void StartServer()
         {
             _server = StreamManagerServer.Create(new[] { "--urls", ServerUrl });
@@ -72,6 +87,9 @@ namespace LorvoNo.Tests
         {
             while (Phone.Alert != null) Do("no");
             CrossConnectivity.Current.IsConnectedOverride = null;
+            CrossConnectivity.Current.ConnectionTypesOverride = null;
+            CrossPermissions.Current.SetFixedStatus(Permission.Camera, null);
+            CrossPermissions.Current.SetFixedStatus(Permission.Storage, null);
             Phone.Main.Invoke(() =>
             {
                 var navigation = Phone.App.MainPage.Navigation;
