@@ -51,6 +51,8 @@ namespace PhoneStandIn
         public static Phone Start(Func<Application> createApp)
         {
             var phone = new Phone();
+            // The phone's documents folder, where apps keep their files.
+            Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create);
             DiagnosticListener.AllListeners.Subscribe(phone);
             phone._services = new PhonePlatformServices(phone.Main, () => phone.HasQuit = true);
             Device.PlatformServices = phone._services;
