@@ -109,7 +109,7 @@ namespace PhoneStandIn
             {
                 Thread.Sleep(15);
                 var animating = _services.Ticker?.Running == true && _alerts.IsEmpty;
-                if (Main.QuietFor >= quietMilliseconds && Volatile.Read(ref _httpInFlight) == 0 && !animating)
+                if (Main.QuietFor >= quietMilliseconds && Volatile.Read(ref _httpInFlight) == 0 && ThreadPool.PendingWorkItemCount == 0 && !animating)
                     return;
             }
         }

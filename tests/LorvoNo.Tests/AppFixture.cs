@@ -46,13 +46,18 @@ namespace LorvoNo.Tests
         /// <summary>Types a command and returns the screen after it.</summary>
         public string Do(string command) => Phone.Do(command);
 
-        /// <summary>What the stand-ins print while the action runs.</summary>
-        public string Printed(Action action)
+        /// <summary>What the stand-ins print while the action runs, waiting a while for the expected text.</summary>
+        public string Printed(Action action, string expected = null)
         {
             var original = Console.Out;
             var printed = new StringWriter();
             Console.SetOut(printed);
-            try { action(); }
+            try
+            {
+                action();
+                for (var tries = 0; tries < 50 && expected != null && !printed.ToString().Contains(expected); tries++)
+                    System.Threading.Thread.Sleep(100);
+            }
             finally { Console.SetOut(original); }
             return printed.ToString();
         }

@@ -31,7 +31,7 @@ namespace LorvoNo.Tests
             Assert.DoesNotContain("[alert]", TapLogo(11));
             Assert.Equal(before + 11, (await LocalDatabase.DatabaseInstance.GetErrorLogs()).Count(l => l.Context == "wtf"));
             Assert.Contains("[alert] Email Error Logs", TapLogo(1));
-            var mail = _app.Printed(() => _app.Do("yes"));
+            var mail = _app.Printed(() => _app.Do("yes"), "Error Details");
             Assert.Contains("Subject: LorvoNo Errors", mail);
             Assert.Contains("OS: ", mail);
             Assert.Contains("Device Identifier: ", mail);
@@ -63,16 +63,22 @@ namespace LorvoNo.Tests
             Assert.Contains("web: StartupAnimation.gif", _app.Do("open StartupAnimation"));
         }
 
-        /// <summary>Runs the host as a user would, with the given HOME, and returns what it printed.</summary>
-        string RunHost(string home, string commands)
+        Process StartHost(string home)
         {
+            Directory.CreateDirectory(home);
             var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Host.dll"))
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
             };
             start.Environment["HOME"] = home;
-            using (var host = Process.Start(start))
+            return Process.Start(start);
+        }
+
+        /// <summary>Runs the host as a user would, with the given HOME, and returns what it printed.</summary>
+        string RunHost(string home, string commands)
+        {
+            using (var host = StartHost(home))
             {
                 var output = host.StandardOutput.ReadToEndAsync();
                 host.StandardInput.Write(commands + "\nquit\n");
@@ -83,10 +89,35 @@ namespace LorvoNo.Tests
         }
 
         [Fact]
+        public void AnUnhandledExceptionIsLoggedBeforeTheProcessEnds()
+        {
+            ServerJobTests.CreateStream("alice", "alice-pass", "Crash house");
+            var home = Path.Combine(_app.Home, "phone3");
+            using (var host = StartHost(home))
+            {
+                host.StandardInput.WriteLine("tap ImageLiveStream");
+                while (!host.StandardOutput.ReadLine().Contains("card1")) { }
+                _app.StopServer();
+                try
+                {
+                    host.StandardInput.WriteLine("tap card1");
+                    Assert.True(host.WaitForExit(60000));
+                    Assert.NotEqual(0, host.ExitCode);
+                }
+                finally
+                {
+                    _app.StartServer();
+                }
+            }
+            var log = new SQLite.SQLiteConnection(Path.Combine(home, "Documents", "JallaBexDB.db"));
+            Assert.Contains(log.Table<LoggingCache>().ToList(), entry => entry.Context == "Unhandled Exception");
+            log.Close();
+        }
+
+        [Fact]
         public void AgentSessionSurvivesARestartOfTheApp()
         {
             var home = Path.Combine(_app.Home, "phone2");
-            Directory.CreateDirectory(home);
             var first = RunHost(home, "open LiveStreamListPage\ntoolbar Go live\ntype usernameEntry alice\ntype passwordEntry alice-pass\nclick Login");
             Assert.Contains("(AgentLogin)", first);
             Assert.Contains("(LiveStreamSetup)", first);
