@@ -58,7 +58,6 @@ namespace Java.Lang {
 			return (IJavaObject) ctor.Invoke (new object [] { handle, transfer });
 		}
 
-		public override string ToString () => JavaVM.Get (handle)?.Label ?? base.ToString ();
 	}
 
 	// Keeps which managed peer stands for which handle (the first one made for it).

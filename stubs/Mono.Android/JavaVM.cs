@@ -1,7 +1,6 @@
 // Stand-in of the Android runtime (Mono.Android): the Java side of a plain JNI environment.
 // Java objects, strings, arrays, classes and method/field IDs are entries in one handle table.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -106,11 +105,8 @@ namespace Java.Interop {
 			switch (type [0]) {
 			case 'Z': return v.z ? "true" : "false";
 			case 'B': return v.b.ToString (c);
-			case 'C': return "'" + v.c + "'";
-			case 'S': return v.s.ToString (c);
 			case 'I': return v.i.ToString (c);
 			case 'J': return v.j.ToString (c);
-			case 'F': return v.f.ToString (c);
 			case 'D': return v.d.ToString (c);
 			}
 			var e = Get (v.l);
@@ -165,11 +161,8 @@ namespace Java.Interop {
 		{
 			if (t == typeof (bool)) return v.z;
 			if (t == typeof (sbyte)) return v.b;
-			if (t == typeof (char)) return v.c;
-			if (t == typeof (short)) return v.s;
 			if (t == typeof (int)) return v.i;
 			if (t == typeof (long)) return v.j;
-			if (t == typeof (float)) return v.f;
 			if (t == typeof (double)) return v.d;
 			return v.l;
 		}

@@ -6,8 +6,6 @@
 // (0, false, null), except that an object made in .NET (a listener, a managed subclass) answers
 // a virtual call through its n_ callback, as its Java callable wrapper would.
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Runtime.InteropServices;
 using Java.Interop;
 
@@ -33,21 +31,15 @@ namespace Android.Runtime {
 	public struct JValue {
 		[FieldOffset (0)] internal bool z;
 		[FieldOffset (0)] internal sbyte b;
-		[FieldOffset (0)] internal char c;
-		[FieldOffset (0)] internal short s;
 		[FieldOffset (0)] internal int i;
 		[FieldOffset (0)] internal long j;
-		[FieldOffset (0)] internal float f;
 		[FieldOffset (0)] internal double d;
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JValue (bool value) : this () { z = value; }
 		public JValue (sbyte value) : this () { b = value; }
-		public JValue (char value) : this () { c = value; }
-		public JValue (short value) : this () { s = value; }
 		public JValue (int value) : this () { i = value; }
 		public JValue (long value) : this () { j = value; }
-		public JValue (float value) : this () { f = value; }
 		public JValue (double value) : this () { d = value; }
 		public JValue (IntPtr value) : this () { l = value; }
 		public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
@@ -119,7 +111,6 @@ namespace Android.Runtime {
 
 		static JValue Nonvirtual (IntPtr h, IntPtr m, JValue* args) { JavaVM.Print ("nonvirtual", JavaVM.Member (m), args); return default; }
 		static JValue Static (IntPtr m, JValue* args) { JavaVM.Print ("static", JavaVM.Member (m), args); return default; }
-		static JValue[] None => new JValue [0];
 
 		public static void CallVoidMethod (IntPtr h, IntPtr m) => Call (h, m, null);
 		public static void CallVoidMethod (IntPtr h, IntPtr m, JValue* a) => Call (h, m, a);
@@ -128,19 +119,16 @@ namespace Android.Runtime {
 		public static bool CallBooleanMethod (IntPtr h, IntPtr m, JValue* a) => Call (h, m, a).z;
 		public static bool CallBooleanMethod (IntPtr h, IntPtr m, JValue[] a) { fixed (JValue* p = a) return Call (h, m, p).z; }
 		public static int CallIntMethod (IntPtr h, IntPtr m) => Call (h, m, null).i;
-		public static int CallIntMethod (IntPtr h, IntPtr m, JValue* a) => Call (h, m, a).i;
 		public static long CallLongMethod (IntPtr h, IntPtr m) => Call (h, m, null).j;
 		public static double CallDoubleMethod (IntPtr h, IntPtr m) => Call (h, m, null).d;
 		public static IntPtr CallObjectMethod (IntPtr h, IntPtr m) => Call (h, m, null).l;
 		public static IntPtr CallObjectMethod (IntPtr h, IntPtr m, JValue* a) => Call (h, m, a).l;
-		public static IntPtr CallObjectMethod (IntPtr h, IntPtr m, JValue[] a) { fixed (JValue* p = a) return Call (h, m, p).l; }
 
 		public static void CallNonvirtualVoidMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null);
 		public static void CallNonvirtualVoidMethod (IntPtr h, IntPtr c, IntPtr m, JValue* a) => Nonvirtual (h, m, a);
 		public static bool CallNonvirtualBooleanMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null).z;
 		public static bool CallNonvirtualBooleanMethod (IntPtr h, IntPtr c, IntPtr m, JValue* a) => Nonvirtual (h, m, a).z;
 		public static int CallNonvirtualIntMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null).i;
-		public static int CallNonvirtualIntMethod (IntPtr h, IntPtr c, IntPtr m, JValue* a) => Nonvirtual (h, m, a).i;
 		public static long CallNonvirtualLongMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null).j;
 		public static double CallNonvirtualDoubleMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null).d;
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr h, IntPtr c, IntPtr m) => Nonvirtual (h, m, null).l;
