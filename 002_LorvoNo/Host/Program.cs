@@ -13,6 +13,7 @@ namespace LorvoNo.Host
         public static Phone Start()
         {
             Phone.Register<CookieWebView>(view => new CookieWebViewRenderer(view));
+            Phone.Register<LiveStreamView>(view => new LiveStreamViewRenderer(view));
             return Phone.Start(() => new App());
         }
 

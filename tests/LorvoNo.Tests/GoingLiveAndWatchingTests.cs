@@ -58,9 +58,12 @@ namespace LorvoNo.Tests
                 _app.Do("type EntryAddress 1 Main St");
                 Assert.Contains("[alert] No WIFI", _app.Do("click Start Live Stream"));
                 Assert.Contains("[alert] Thumbnail", _app.Do("yes"));
-                var screen = _app.Do("yes");
+                var screen = "";
+                var java = _app.Printed(() => screen = _app.Do("yes"));
                 var created = LocalAppData.Instance.LiveStreamObject;
-                Assert.Contains($"LiveStreamView: {created.RtmpUrl}", screen);
+                Assert.Contains("java: call net/sydabex/yasea/SrsPublisher.startCamera ()V", java);
+                Assert.Contains($"java: call net/sydabex/yasea/SrsPublisher.startPublish (Ljava/lang/String;)V \"{created.RtmpUrl}\"", java);
+                Assert.Contains($"camera: publishing to {created.RtmpUrl}", screen);
                 Assert.Equal(new byte[] { 0xff, 0xd8, 7, 7 }, created.ThumbnailImage);
                 Assert.Contains(Streams(), s => s.StreamGuid == created.StreamGuid && s.StreamTitle == "Sunny loft");
                 Assert.True(DateTime.Now - LocalAppData.Instance.LastStreamed < TimeSpan.FromMinutes(1));
@@ -77,8 +80,12 @@ namespace LorvoNo.Tests
                 Assert.Contains("(LiveStreamingPage)", _app.Do("back"));
                 Assert.Contains("[alert] Stop Stream", _app.Do("click Stop"));
                 Assert.Contains("(LiveStreamingPage)", _app.Do("no"));
+                Assert.Contains("SrsPublisher.switchCameraFace (I)V 1", _app.Printed(() => _app.Do("click Flip")));
                 _app.Do("click Stop");
-                Assert.Contains("(LiveStreamSetup)", _app.Do("yes"));
+                java = _app.Printed(() => screen = _app.Do("yes"));
+                Assert.Contains("(LiveStreamSetup)", screen);
+                Assert.Contains("SrsPublisher.stopPublish ()V", java);
+                Assert.Contains("SrsPublisher.stopCamera ()V", java);
             }
             finally
             {
@@ -118,7 +125,7 @@ namespace LorvoNo.Tests
             LocalAppData.Instance.LastStreamed = DateTime.Now.AddHours(-5);
             LocalAppData.Instance.LiveStreamObject = new StreamObject { RtmpUrl = "rtmp://127.0.0.1/live/earlier", StreamGuid = Guid.NewGuid() };
             Assert.Contains("[alert] Continue Stream", _app.Do("open LiveStreamSetup"));
-            Assert.Contains("LiveStreamView: rtmp://127.0.0.1/live/earlier", _app.Do("yes"));
+            Assert.Contains("camera: publishing to rtmp://127.0.0.1/live/earlier", _app.Do("yes"));
             _app.Reset();
             _app.Do("open LiveStreamSetup");
             Assert.Contains("entry EntryTitle", _app.Do("no"));
