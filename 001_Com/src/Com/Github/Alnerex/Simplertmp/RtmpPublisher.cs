@@ -238,14 +238,15 @@ namespace Com.Github.Alnerex.Simplertmp {
 			if (id_connect_Ljava_lang_String_ == IntPtr.Zero)
 				id_connect_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "connect", "(Ljava/lang/String;)Z");
 			// The Java string is a local reference created for this call and released after it
-			// returns, so repeated connects do not fill the local reference table.
+			// returns or throws, so repeated connects do not fill the local reference table.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue[] args = new JValue[1];
-			args[0] = new JValue (native_p0);
-			bool result = JNIEnv.CallBooleanMethod (Handle, id_connect_Ljava_lang_String_, args);
-			// This runs only if the call returns normally.
-			JNIEnv.DeleteLocalRef (native_p0);
-			return result;
+			try {
+				JValue[] args = new JValue[1];
+				args[0] = new JValue (native_p0);
+				return JNIEnv.CallBooleanMethod (Handle, id_connect_Ljava_lang_String_, args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static Delegate GetPublish_Ljava_lang_String_Handler ()
@@ -267,11 +268,13 @@ namespace Com.Github.Alnerex.Simplertmp {
 			if (id_publish_Ljava_lang_String_ == IntPtr.Zero)
 				id_publish_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "publish", "(Ljava/lang/String;)Z");
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			JValue[] args = new JValue[1];
-			args[0] = new JValue (native_p0);
-			bool result = JNIEnv.CallBooleanMethod (Handle, id_publish_Ljava_lang_String_, args);
-			JNIEnv.DeleteLocalRef (native_p0);
-			return result;
+			try {
+				JValue[] args = new JValue[1];
+				args[0] = new JValue (native_p0);
+				return JNIEnv.CallBooleanMethod (Handle, id_publish_Ljava_lang_String_, args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static Delegate GetPublishAudioData_arrayBIIHandler ()
