@@ -17,13 +17,16 @@ namespace Plugin.Media.Abstractions
         public int MaxWidthHeight { get; set; }
     }
 
-    public class MediaFile
+    public class MediaFile : IDisposable
     {
         public MediaFile(string path) => Path = path;
 
         public string Path { get; }
 
         public Stream GetStreamWithImageRotatedForExternalStorage() => File.OpenRead(Path);
+
+        /// <summary>Each stream given out is the caller's to dispose; the file itself holds nothing open.</summary>
+        public void Dispose() { }
     }
 }
 

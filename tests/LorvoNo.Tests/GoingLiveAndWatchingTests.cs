@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Net.Http;
 using System.Threading.Tasks;
 using LorvoNo.Models;
@@ -12,6 +14,7 @@ using Plugin.Connectivity.Abstractions;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
 using Rg.Plugins.Popup.Extensions;
+using Xamarin.Forms;
 using Xunit;
 using static Plugin.Connectivity.CrossConnectivity;
 
@@ -76,6 +79,12 @@ namespace LorvoNo.Tests
                 _app.Do("click Send");
                 _app.WaitFor("Agent: Very sunny");
                 lock (viewer.Received) Assert.Equal(new[] { "Is the loft sunny?", "Very sunny" }, viewer.Received.ConvertAll(m => m.Content));
+                _app.Do("open StartupAnimation");
+                _app.Do("back");
+                await viewer.Hub.Invoke("Send", new ChatMessage { User = new User { FirstName = "Vera" }, Content = "Still there?", StreamGuid = created.StreamGuid });
+                _app.WaitFor("Vera: Still there?");
+                Thread.Sleep(500);
+                Assert.Single(Regex.Matches(_app.Phone.Screen(), "Vera: Still there"));
 
                 Assert.Contains("(LiveStreamingPage)", _app.Do("back"));
                 Assert.Contains("[alert] Stop Stream", _app.Do("click Stop"));
@@ -129,6 +138,30 @@ namespace LorvoNo.Tests
             _app.Reset();
             _app.Do("open LiveStreamSetup");
             Assert.Contains("entry EntryTitle", _app.Do("no"));
+        }
+
+        [Fact]
+        public void WithoutTheChatServerBothChatPagesSayErrorAndKeepTheText()
+        {
+            LocalAppData.Instance.UserObject = new User { FirstName = "Vera", SessionGuid = Guid.NewGuid() };
+            var stream = new StreamObject { StreamGuid = Guid.NewGuid(), RtmpUrl = "rtmp://127.0.0.1/live/down", ViewingUrl = "http://127.0.0.1/live/down.m3u8" };
+            _app.StopServer();
+            try
+            {
+                foreach (var page in new Func<Page>[] { () => new LiveStreamingPage(stream), () => new LiveStreamViewingPage(stream) })
+                {
+                    _app.Phone.Main.Invoke(() => _app.Phone.App.MainPage.Navigation.PushAsync(page()));
+                    Assert.Contains("[alert] Error: There was an error connecting to the chat", _app.WaitFor("[alert]"));
+                    _app.Do("ok");
+                    _app.Do("type EntryMessage Anyone there?");
+                    Assert.Contains("[alert] Error: There was an error sending your message", _app.Do("click Send"));
+                    Assert.Contains("entry EntryMessage: Anyone there?", _app.Do("ok"));
+                }
+            }
+            finally
+            {
+                _app.StartServer();
+            }
         }
 
         [Fact]

@@ -41,6 +41,8 @@ namespace LorvoNo.Tests
         {
             LocalAppData.Instance.AgentName = "";
             _app.Do("tap ImageAgentLogin");
+            _app.Do("open StartupAnimation");
+            _app.Do("back");
             _app.Do("submit log=alice pwd=wrong");
             Assert.Equal("", LocalAppData.Instance.AgentName);
             Assert.Contains("(Dashboard - Property Portal)", _app.Do("submit log=alice pwd=alice-pass"));

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using LorvoNo.Logging;
+using Xamarin.Forms;
 using Xunit;
 
 namespace LorvoNo.Tests
@@ -26,16 +27,15 @@ namespace LorvoNo.Tests
         public async Task TwelveLogoTapsOfferToEmailTheLastFourteenDaysOfLogs()
         {
             await LocalDatabase.DatabaseInstance.AddErrorLog(new LoggingCache { Context = "fifteen days old", CreatedDateTime = DateTime.Now.AddDays(-15) });
-            var before = (await LocalDatabase.DatabaseInstance.GetErrorLogs()).Count(l => l.Context == "wtf");
+            await LocalDatabase.DatabaseInstance.AddErrorLog(new LoggingCache { Context = "yesterday", ErrorMessage = "it broke", CreatedDateTime = DateTime.Now.AddDays(-1) });
 
             Assert.DoesNotContain("[alert]", TapLogo(11));
-            Assert.Equal(before + 11, (await LocalDatabase.DatabaseInstance.GetErrorLogs()).Count(l => l.Context == "wtf"));
             Assert.Contains("[alert] Email Error Logs", TapLogo(1));
             var mail = _app.Printed(() => _app.Do("yes"), "Error Details");
             Assert.Contains("Subject: LorvoNo Errors", mail);
             Assert.Contains("OS: ", mail);
             Assert.Contains("Device Identifier: ", mail);
-            Assert.Equal(before + 11, Regex.Matches(mail, "Context: wtf").Count);
+            Assert.Single(Regex.Matches(mail, @"Context: yesterday\s+Error message: it broke"));
             Assert.DoesNotContain("fifteen days old", mail);
 
             TapLogo(11);
@@ -50,6 +50,7 @@ namespace LorvoNo.Tests
             var screen = _app.Do("open LiveStreamListPage");
             Assert.Contains("toolbar: [Go live] [Refresh]", screen);
             Assert.Contains(". Corner shop | Corner shop Street", screen);
+            Assert.Equal(1, _app.Phone.Main.Invoke(() => ((Grid) _app.Phone.Top.FindByName("RootGrid")).Children.Count));
             _app.StopServer();
             try
             {
@@ -91,27 +92,33 @@ namespace LorvoNo.Tests
         [Fact]
         public void AnUnhandledExceptionIsLoggedBeforeTheProcessEnds()
         {
-            ServerJobTests.CreateStream("alice", "alice-pass", "Crash house");
             var home = Path.Combine(_app.Home, "phone3");
-            using (var host = StartHost(home))
+            Environment.SetEnvironmentVariable("LORVONO_CAMERA_PHOTO", Path.Combine(home, "no such photo.jpg"));
+            try
             {
-                host.StandardInput.WriteLine("tap ImageLiveStream");
-                while (!host.StandardOutput.ReadLine().Contains("card1")) { }
-                _app.StopServer();
-                try
+                using (var host = StartHost(home))
                 {
-                    host.StandardInput.WriteLine("tap card1");
+                    var output = host.StandardOutput.ReadToEndAsync();
+                    host.StandardInput.Write("open LiveStreamSetup\ntype EntryTitle Crash house\ntype EntryAddress 3 Crash Rd\nclick Start Live Stream\nyes\nyes\n");
                     Assert.True(host.WaitForExit(60000));
                     Assert.NotEqual(0, host.ExitCode);
                 }
-                finally
-                {
-                    _app.StartServer();
-                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LORVONO_CAMERA_PHOTO", null);
             }
             var log = new SQLite.SQLiteConnection(Path.Combine(home, "Documents", "JallaBexDB.db"));
             Assert.Contains(log.Table<LoggingCache>().ToList(), entry => entry.Context == "Unhandled Exception");
             log.Close();
+        }
+
+        [Fact]
+        public void ALogThatCannotBeOpenedIsReportedToTheCrashService()
+        {
+            var home = Path.Combine(_app.Home, "phone4");
+            Directory.CreateDirectory(Path.Combine(home, "Documents", "JallaBexDB.db"));
+            Assert.Contains("Error tracked: System.AggregateException", RunHost(home, "open AgentLogin\nclick Login\nok"));
         }
 
         [Fact]

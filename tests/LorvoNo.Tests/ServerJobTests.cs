@@ -78,6 +78,8 @@ namespace LorvoNo.Tests
             _app.Do("tap ImageLiveStream");
             while (_app.Phone.Alert != null) _app.Do("ok");
             Assert.Contains("(AgentLogin)", _app.Do("toolbar Go live"));
+            Assert.Contains("[alert] Error: There was an error while logging in", _app.Do("click Login"));
+            _app.Do("ok");
             _app.Do("type usernameEntry alice");
             _app.Do("type passwordEntry wrong");
             Assert.Contains("[alert] Failed login", _app.Do("click Login"));

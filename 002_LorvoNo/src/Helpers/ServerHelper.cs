@@ -40,8 +40,8 @@ namespace LorvoNo.Helpers
         public async static Task<List<Category>> FetchCategories()
         {
             var temp = await _httpClient.GetAsync(Constants.GetCategoriesApi);
-            // The status code is not checked. An error body is passed straight to the
-            // deserializer.
+            // An error status throws, so an error body is never read as categories.
+            temp.EnsureSuccessStatusCode();
             return JsonConvert.DeserializeObject<List<Category>>(await temp.Content.ReadAsStringAsync());
         }
 

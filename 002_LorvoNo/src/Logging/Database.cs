@@ -1,3 +1,4 @@
+using Microsoft.AppCenter.Crashes;
 using SQLite;
 using System;
 using System.Collections.Generic;
@@ -38,10 +39,10 @@ namespace LorvoNo.Logging
             }
             catch(Exception ex)
             {
-                // Logging here re-enters DatabaseInstance while the static field is still null,
-                // which builds another LocalDatabase. If conn was never assigned, later calls
-                // throw NullReferenceException.
-                LoggingHelper.LogException("Building Database", ex);
+                // Reported to the crash service, not to this log: logging here would re-enter
+                // DatabaseInstance while the static field is still null and build another
+                // LocalDatabase, over and over.
+                Crashes.TrackError(ex);
             }
         }
 

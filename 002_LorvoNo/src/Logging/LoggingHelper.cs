@@ -65,7 +65,6 @@ namespace LorvoNo.Logging
             foreach (LoggingCache loggingCache in errorLogs)
             {
                sb.AppendLine($"Datetime: {loggingCache.CreatedDateTime}");
-               sb.AppendLine($"Datetime: {loggingCache.CreatedDateTime}");
                sb.AppendLine($"Context: {loggingCache.Context}");
                sb.AppendLine($"Error message: {loggingCache.ErrorMessage}");
                sb.AppendLine($"Error Details: {loggingCache.ErrorDetails}");

@@ -4,6 +4,7 @@ using System.Net.Http;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using LorvoNo.Controls;
+using LorvoNo.Logging;
 
 namespace LorvoNo.Views
 {
@@ -36,9 +37,10 @@ namespace LorvoNo.Views
                 LocalAppData.Instance.AgentSessionToken = Guid.Parse(loginReturnString.Replace("\"", ""));
                 await Navigation.PushAsync(new LiveStreamSetup());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Ignore
+                await DisplayAlert("Error", "There was an error while logging in", "Ok");
+                LoggingHelper.LogException("Agent login", ex);
             }
             finally
             {

@@ -47,8 +47,6 @@ namespace LorvoNo.Views
             // 11.
             if (tapCounter < 11)
             {
-                // Each tap before the threshold writes an entry to the log.
-                LoggingHelper.LogException("wtf", new Exception());
                 tapCounter++;
             }
             else

@@ -112,12 +112,13 @@ namespace LorvoNo.Views
             catch (Exception e)
             {
                 // Any failure, including a failed request or unreadable JSON, only shows this
-                // alert and is logged. The flag is still cleared below, so a later refresh can
-                // retry.
+                // alert and is logged. The overlay is hidden and the flag cleared below, so a
+                // later refresh can retry.
                 await DisplayAlert("Error", "There was an error while getting the live streams", "Ok");
                 LoggingHelper.LogException("refreshing List", e);
             }
 
+            _loadingOverlay.Hide();
             isRefreshing = false;
         }
 
@@ -128,9 +129,11 @@ namespace LorvoNo.Views
 
         private void ListViewMain_OnItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
-            // A selection that is not a StreamObject gives null here.
+            // A cleared selection, or one that is not a StreamObject, gives null here and opens
+            // nothing.
             StreamObject item = e.SelectedItem as StreamObject;
-            Navigation.PushAsync(new LiveStreamViewingPage(item));
+            if (item != null)
+                Navigation.PushAsync(new LiveStreamViewingPage(item));
         }
     }
 }

@@ -151,7 +151,9 @@ namespace LorvoNo.Views
 
 					if (photoRetruned != null)
 					{
-						liveStreamObject.ThumbnailImage = ReadFully(photoRetruned.GetStreamWithImageRotatedForExternalStorage());
+						using (photoRetruned)
+						using (var photoStream = photoRetruned.GetStreamWithImageRotatedForExternalStorage())
+							liveStreamObject.ThumbnailImage = ReadFully(photoStream);
 					}
 				}
 

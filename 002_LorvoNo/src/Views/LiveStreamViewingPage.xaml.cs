@@ -1,4 +1,5 @@
 using System;
+using LorvoNo.Logging;
 using LorvoNo.Models;
 using Rg.Plugins.Popup.Extensions;
 using Microsoft.AspNet.SignalR.Client;
@@ -75,13 +76,21 @@ namespace LorvoNo.Views
 
             connection  = new HubConnection(Constants.StreamManagerrBaseUrl);
             myHub = connection.CreateHubProxy("chathub");
-            // The handler is registered after the connection starts, so messages arriving before
-            // it is attached are not shown.
-            await connection.Start();
+            try
+            {
+                // The handler is registered after the connection starts, so messages arriving
+                // before it is attached are not shown.
+                await connection.Start();
 
-            myHub.On<ChatMessage>("NewChatMessage", Handler);
-            // Joins the chat group for this stream only, keyed by its stream id.
-            await myHub.Invoke("ConnectToChat", _streamObject.StreamGuid);
+                myHub.On<ChatMessage>("NewChatMessage", Handler);
+                // Joins the chat group for this stream only, keyed by its stream id.
+                await myHub.Invoke("ConnectToChat", _streamObject.StreamGuid);
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert("Error", "There was an error connecting to the chat", "Ok");
+                LoggingHelper.LogException("Connecting to chat", ex);
+            }
         }
 
         /// <summary>
@@ -90,7 +99,7 @@ namespace LorvoNo.Views
         /// </summary>
         protected override void OnDisappearing()
         {
-            connection.Stop();
+            connection?.Stop();
             connection = null;
             myHub = null;
 
@@ -137,13 +146,22 @@ namespace LorvoNo.Views
 
             if (LocalAppData.Instance.UserObject != null && !string.IsNullOrWhiteSpace(EntryMessage.Text))
             {
-                await myHub.Invoke("Send", new ChatMessage()
+                try
                 {
-                    User = LocalAppData.Instance.UserObject,
-                    Content = EntryMessage.Text,
-                    MessageGuid = Guid.NewGuid(),
-                    StreamGuid = _streamObject.StreamGuid,
-                });
+                    await myHub.Invoke("Send", new ChatMessage()
+                    {
+                        User = LocalAppData.Instance.UserObject,
+                        Content = EntryMessage.Text,
+                        MessageGuid = Guid.NewGuid(),
+                        StreamGuid = _streamObject.StreamGuid,
+                    });
+                }
+                catch (Exception ex)
+                {
+                    await DisplayAlert("Error", "There was an error sending your message", "Ok");
+                    LoggingHelper.LogException("Sending chat message", ex);
+                    return;
+                }
 
                 // Cleared only after Invoke completes, so the text stays if sending throws.
                 EntryMessage.Text = "";

@@ -46,15 +46,22 @@ namespace LorvoNo.Views
 
             myHub = connection.CreateHubProxy("chathub");
 
-            // Invoke below needs a started connection, so this await must finish first.
-            await connection.Start();
+            try
+            {
+                // Invoke below needs a started connection, so this await must finish first.
+                await connection.Start();
 
-            myHub.On<ChatMessage>("NewChatMessage", Handler);
+                myHub.On<ChatMessage>("NewChatMessage", Handler);
 
-            // Joining with this stream's guid is what makes NewChatMessage deliver messages for
-            // this broadcast.
-            await myHub.Invoke("ConnectToChat", _streamObject.StreamGuid);
-
+                // Joining with this stream's guid is what makes NewChatMessage deliver messages for
+                // this broadcast.
+                await myHub.Invoke("ConnectToChat", _streamObject.StreamGuid);
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert("Error", "There was an error connecting to the chat", "Ok");
+                LoggingHelper.LogException("Connecting to chat", ex);
+            }
         }
 
         private void Handler(ChatMessage chatMessage)
@@ -82,6 +89,9 @@ namespace LorvoNo.Views
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+
+            // OnAppearing makes a new connection each time, so this one is stopped.
+            connection?.Stop();
         }
 
         protected override bool OnBackButtonPressed()
@@ -103,7 +113,8 @@ namespace LorvoNo.Views
 
         private async void Button_OnClicked(object sender, EventArgs e)
         {
-            // Empty or whitespace-only text is never sent, but the entry is still cleared below.
+            // Empty or whitespace-only text is never sent, but the entry is still cleared below;
+            // a failed send keeps the text.
             if (!string.IsNullOrWhiteSpace(EntryMessage.Text))
             {
                 // Outgoing messages always carry the fixed display name "Agent".
@@ -115,7 +126,16 @@ namespace LorvoNo.Views
                     StreamGuid = _streamObject.StreamGuid,
                 };
 
-                await myHub.Invoke("Send", chatMessage);
+                try
+                {
+                    await myHub.Invoke("Send", chatMessage);
+                }
+                catch (Exception ex)
+                {
+                    await DisplayAlert("Error", "There was an error sending your message", "Ok");
+                    LoggingHelper.LogException("Sending chat message", ex);
+                    return;
+                }
             }
 
             EntryMessage.Text = "";

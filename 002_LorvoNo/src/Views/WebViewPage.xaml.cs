@@ -68,9 +68,8 @@ namespace LorvoNo.Views
 				LocalAppData.Instance.AgentName = c;
 			}
 
-			// Copies the web view's IsEnabled, not whether a back entry exists, so Back stays on
-			// even on the first page.
-			backButton.IsEnabled = hybridWebView.IsEnabled;
+			// Back is on only while the web view has a page to go back to.
+			backButton.IsEnabled = hybridWebView.CanGoBack;
 		}
 
 		private void HybridWebView_Navigating(object sender, CookieNavigationEventArgs args)
@@ -82,6 +81,17 @@ namespace LorvoNo.Views
 		{
 			base.OnAppearing();
 
+			// OnDisappearing takes the handlers off, so they go back on here; taking each off
+			// first keeps the constructor's from being added twice.
+			hybridWebView.Navigating -= HybridWebView_Navigating;
+			hybridWebView.Navigating += HybridWebView_Navigating;
+			hybridWebView.Navigated -= HybridWebView_Navigated;
+			hybridWebView.Navigated += HybridWebView_Navigated;
+			homeButton.Clicked -= HomeButton_Clicked;
+			homeButton.Clicked += HomeButton_Clicked;
+			backButton.Clicked -= BackButton_Clicked;
+			backButton.Clicked += BackButton_Clicked;
+
 			// Reloads the starting URL each time the page appears, dropping wherever the user had
 			// navigated.
 			hybridWebView.Source = _url;
@@ -91,8 +101,7 @@ namespace LorvoNo.Views
 		{
 			base.OnDisappearing();
 
-			// Handlers are removed when the page disappears and never re-added in OnAppearing, so
-			// after a return the overlay and agent-name capture stop working.
+			// Handlers are removed when the page disappears and added again in OnAppearing.
 			hybridWebView.Navigating -= HybridWebView_Navigating;
 			hybridWebView.Navigated -= HybridWebView_Navigated;
 			homeButton.Clicked -= HomeButton_Clicked;
