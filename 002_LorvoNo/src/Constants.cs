@@ -23,6 +23,6 @@ namespace LorvoNo
         /// <summary>
         /// Used without a trailing slash. The callers append "/api/...".
         /// </summary>
-        public static readonly string StreamManagerrBaseUrl = Environment.GetEnvironmentVariable("LORVONO_STREAM_MANAGER_URL") ?? "https://stream-manager.example";
+        public static readonly string StreamManagerBaseUrl = Environment.GetEnvironmentVariable("LORVONO_STREAM_MANAGER_URL") ?? "https://stream-manager.example";
     }
 }

@@ -31,7 +31,7 @@ namespace LorvoNo.Tests
 
         internal static Guid Login(string user, string password)
         {
-            var answer = new HttpClient().GetStringAsync($"{Constants.StreamManagerrBaseUrl}/api/agent/login?username={user}&password={password}").GetAwaiter().GetResult();
+            var answer = new HttpClient().GetStringAsync($"{Constants.StreamManagerBaseUrl}/api/agent/login?username={user}&password={password}").GetAwaiter().GetResult();
             return Guid.Parse(answer.Trim('"'));
         }
 

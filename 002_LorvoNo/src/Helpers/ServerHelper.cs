@@ -25,7 +25,7 @@ namespace LorvoNo.Helpers
         {
             // The session Guid's string form is parsed as the whole Authorization header value.
             _httpClient.DefaultRequestHeaders.Authorization = AuthenticationHeaderValue.Parse(LocalAppData.Instance.AgentSessionToken.ToString());
-            var createPostReturn = await _httpClient.PostAsync($"{Constants.StreamManagerrBaseUrl}/api/stream/", new StringContent(JsonConvert.SerializeObject(liveStreamObject), Encoding.UTF8, "application/json"));
+            var createPostReturn = await _httpClient.PostAsync($"{Constants.StreamManagerBaseUrl}/api/stream/", new StringContent(JsonConvert.SerializeObject(liveStreamObject), Encoding.UTF8, "application/json"));
             if (!createPostReturn.IsSuccessStatusCode)
             {
                 if (createPostReturn.StatusCode == HttpStatusCode.Unauthorized)
@@ -59,7 +59,7 @@ namespace LorvoNo.Helpers
 
         public async static Task<User> CreateUser(User user)
         {
-            var createPostReturn = await _httpClient.PostAsync($"{Constants.StreamManagerrBaseUrl}/api/user", new StringContent(JsonConvert.SerializeObject(user), Encoding.UTF8, "application/json"));
+            var createPostReturn = await _httpClient.PostAsync($"{Constants.StreamManagerBaseUrl}/api/user", new StringContent(JsonConvert.SerializeObject(user), Encoding.UTF8, "application/json"));
             if (!createPostReturn.IsSuccessStatusCode)
                 throw new Exception($"{createPostReturn.StatusCode} {await createPostReturn.Content.ReadAsStringAsync()}");
 

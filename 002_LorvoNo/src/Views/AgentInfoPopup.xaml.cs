@@ -57,7 +57,7 @@ namespace LorvoNo.Views
 	            _loadingOverlay.Show();
 
                 // Create a new request to get the Agent info from the RestAPI
-	            HttpResponseMessage agentInfoResponse = await client.GetAsync($"{Constants.StreamManagerrBaseUrl}/api/agent?id={_streamObject.AgentId}");
+	            HttpResponseMessage agentInfoResponse = await client.GetAsync($"{Constants.StreamManagerBaseUrl}/api/agent?id={_streamObject.AgentId}");
                 // Get the result
 	            string resultContent = await agentInfoResponse.Content.ReadAsStringAsync();
 

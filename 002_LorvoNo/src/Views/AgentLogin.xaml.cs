@@ -25,7 +25,7 @@ namespace LorvoNo.Views
             {
                 _loadingOverlay.Show();
                 var httpClient = new HttpClient();
-                var loginReturn = await httpClient.GetAsync(Constants.StreamManagerrBaseUrl + $"/api/agent/login?username={Uri.EscapeDataString(usernameEntry.Text.Trim())}&password={Uri.EscapeDataString(passwordEntry.Text.Trim())}");
+                var loginReturn = await httpClient.GetAsync(Constants.StreamManagerBaseUrl + $"/api/agent/login?username={Uri.EscapeDataString(usernameEntry.Text.Trim())}&password={Uri.EscapeDataString(passwordEntry.Text.Trim())}");
                 var loginReturnString = await loginReturn.Content.ReadAsStringAsync();
 
                 if (loginReturn.StatusCode != HttpStatusCode.OK)

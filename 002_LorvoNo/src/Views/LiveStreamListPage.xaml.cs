@@ -93,7 +93,7 @@ namespace LorvoNo.Views
 
                 _loadingOverlay.Show();
                 HttpResponseMessage response =
-                    await client.GetAsync($"{Constants.StreamManagerrBaseUrl}/api/stream");
+                    await client.GetAsync($"{Constants.StreamManagerBaseUrl}/api/stream");
 
                 List<StreamObject> result =
                     JsonConvert.DeserializeObject<List<StreamObject>>(await response.Content.ReadAsStringAsync());

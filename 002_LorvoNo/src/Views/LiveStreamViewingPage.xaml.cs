@@ -74,7 +74,7 @@ namespace LorvoNo.Views
 
             await PlaybackController.Play();
 
-            connection  = new HubConnection(Constants.StreamManagerrBaseUrl);
+            connection  = new HubConnection(Constants.StreamManagerBaseUrl);
             myHub = connection.CreateHubProxy("chathub");
             try
             {

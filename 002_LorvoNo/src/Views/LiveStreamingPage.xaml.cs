@@ -42,7 +42,7 @@ namespace LorvoNo.Views
             LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
 
 
-            connection = new HubConnection(Constants.StreamManagerrBaseUrl);
+            connection = new HubConnection(Constants.StreamManagerBaseUrl);
 
             myHub = connection.CreateHubProxy("chathub");
 

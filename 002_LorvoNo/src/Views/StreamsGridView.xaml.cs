@@ -85,7 +85,7 @@ namespace LorvoNo.Views
 
                 //Hit Agent for stream list
 
-                var response = await client.GetAsync($"{Constants.StreamManagerrBaseUrl}/api/stream");
+                var response = await client.GetAsync($"{Constants.StreamManagerBaseUrl}/api/stream");
 
                 var resultContent = await response.Content.ReadAsStringAsync();
 
