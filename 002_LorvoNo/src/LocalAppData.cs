@@ -80,7 +80,7 @@ namespace LorvoNo
             set { AppSettings.AddOrUpdateValue(nameof(AgentSessionToken), value); }
         }
 
-		public async Task<List<Category>> GetCategorieis()
+		public async Task<List<Category>> GetCategories()
 		{
 			if (_categoriesCache == null || !_categoriesCache.Any())
 			{

@@ -127,16 +127,16 @@ namespace LorvoNo.Tests
         [Fact]
         public async Task CategoriesAreFetchedWhenNoneOrStaleAndServedFromStoreOtherwise()
         {
-            var fetched = await LocalAppData.Instance.GetCategorieis();
+            var fetched = await LocalAppData.Instance.GetCategories();
             Assert.Equal(new[] { "House", "Condo", "Townhouse" }, fetched.Select(c => c.Name));
             Assert.Equal(fetched.Count, JsonConvert.DeserializeObject<Category[]>(LocalAppData.Instance.Categories).Length);
 
             _app.StopServer();
             try
             {
-                Assert.Equal(3, (await LocalAppData.Instance.GetCategorieis()).Count);
+                Assert.Equal(3, (await LocalAppData.Instance.GetCategories()).Count);
                 LocalAppData.Instance.CategoriesAge = DateTime.Now - TimeSpan.FromDays(4);
-                await Assert.ThrowsAsync<HttpRequestException>(() => LocalAppData.Instance.GetCategorieis());
+                await Assert.ThrowsAsync<HttpRequestException>(() => LocalAppData.Instance.GetCategories());
             }
             finally
             {
