@@ -39,10 +39,10 @@ namespace LorvoNo.Helpers
 
         public async static Task<List<Category>> FetchCategories()
         {
-            var temp = await _httpClient.GetAsync(Constants.GetCategoriesApi);
+            var response = await _httpClient.GetAsync(Constants.GetCategoriesApi);
             // An error status throws, so an error body is never read as categories.
-            temp.EnsureSuccessStatusCode();
-            return JsonConvert.DeserializeObject<List<Category>>(await temp.Content.ReadAsStringAsync());
+            response.EnsureSuccessStatusCode();
+            return JsonConvert.DeserializeObject<List<Category>>(await response.Content.ReadAsStringAsync());
         }
 
         public static bool DoIHaveInternet()
@@ -52,9 +52,8 @@ namespace LorvoNo.Helpers
 
         public static bool DoIHaveWifi()
         {
-            var ConnectionType = Plugin.Connectivity.Abstractions.ConnectionType.WiFi;
             // True when any active connection is WiFi, even if others are present.
-            return CrossConnectivity.Current.ConnectionTypes.Contains(ConnectionType);
+            return CrossConnectivity.Current.ConnectionTypes.Contains(Plugin.Connectivity.Abstractions.ConnectionType.WiFi);
         }
 
         public async static Task<User> CreateUser(User user)
