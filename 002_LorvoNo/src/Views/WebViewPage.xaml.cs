@@ -53,19 +53,19 @@ namespace LorvoNo.Views
 		{
 			_loading.Hide();
 
-			var x = new List<Cookie>();
+			var cookies = new List<Cookie>();
 			foreach (Cookie cookie in args.Cookies)
 			{
-				x.Add(cookie);
+				cookies.Add(cookie);
 			}
 			// Takes the first cookie whose name starts with wordpress_logged_in and keeps the text
 			// before the first '%'. For "agent1%7C1700%7Cabc" that is "agent1".
-			var c = x.FirstOrDefault(y => y.Name.StartsWith("wordpress_logged_in"))?.Value?.Split('%').FirstOrDefault();
+			var agentName = cookies.FirstOrDefault(cookie => cookie.Name.StartsWith("wordpress_logged_in"))?.Value?.Split('%').FirstOrDefault();
 
 			// Navigations without that cookie leave the stored agent name as it was.
-			if(!string.IsNullOrWhiteSpace(c))
+			if(!string.IsNullOrWhiteSpace(agentName))
 			{
-				LocalAppData.Instance.AgentName = c;
+				LocalAppData.Instance.AgentName = agentName;
 			}
 
 			// Back is on only while the web view has a page to go back to.
