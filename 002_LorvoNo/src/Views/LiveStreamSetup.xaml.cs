@@ -141,7 +141,7 @@ namespace LorvoNo.Views
 
 					// The photo is requested at 200 as its largest side; a cancelled capture
 					// returns null and the stream is created with no thumbnail.
-					var photoRetruned = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions()
+					var photoReturned = await CrossMedia.Current.TakePhotoAsync(new StoreCameraMediaOptions()
 					{
 						Directory = "LorvoNo",
 						Name = $"{Guid.NewGuid().ToString()}.jpg",
@@ -149,10 +149,10 @@ namespace LorvoNo.Views
 						MaxWidthHeight = 200
 					});
 
-					if (photoRetruned != null)
+					if (photoReturned != null)
 					{
-						using (photoRetruned)
-						using (var photoStream = photoRetruned.GetStreamWithImageRotatedForExternalStorage())
+						using (photoReturned)
+						using (var photoStream = photoReturned.GetStreamWithImageRotatedForExternalStorage())
 							liveStreamObject.ThumbnailImage = ReadFully(photoStream);
 					}
 				}
