@@ -43,15 +43,15 @@ namespace LorvoNo.Logging
             await LocalDatabase.DatabaseInstance.AddErrorLog(loggingCache);
         }
 
-        public static async Task<string> GetLogForExport(TimeSpan timepSpan)
+        public static async Task<string> GetLogForExport(TimeSpan timeSpan)
         {
 			// Loads every stored log and filters in memory. Only entries newer than now minus
-			// timepSpan are kept, e.g. a 1-day span at 10:00 keeps entries after 10:00 yesterday.
-			var errorLogs = (await LocalDatabase.DatabaseInstance.GetErrorLogs()).Where(x => x.CreatedDateTime > DateTime.Now - timepSpan);
+			// timeSpan are kept, e.g. a 1-day span at 10:00 keeps entries after 10:00 yesterday.
+			var errorLogs = (await LocalDatabase.DatabaseInstance.GetErrorLogs()).Where(x => x.CreatedDateTime > DateTime.Now - timeSpan);
 
 			StringBuilder sb = new StringBuilder();
             // Prints the newer time first, so the range reads backwards.
-            sb.AppendLine($"Error Logs from {DateTime.Now} to {DateTime.Now - timepSpan}");
+            sb.AppendLine($"Error Logs from {DateTime.Now} to {DateTime.Now - timeSpan}");
             sb.AppendLine($"OS: {CrossDeviceInfo.Current.Platform}");
             sb.AppendLine($"Device: {CrossDeviceInfo.Current.Idiom}");
             sb.AppendLine($"Device Identifier: {CrossDeviceInfo.Current.Id}");
