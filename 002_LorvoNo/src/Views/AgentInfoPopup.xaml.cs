@@ -78,7 +78,7 @@ namespace LorvoNo.Views
 	            // handlers below only run for values that were present.
 	            LabelDescription.Text = _agentInfo.Description;
 	            ButtonCall.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.PhoneNumber);
-	            ButtomEmail.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.Email);
+	            ButtonEmail.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.Email);
 	            ButtonWebsite.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.Website);
 	            ButtonTwitter.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.Twitter);
 	            ButtonFacebook.IsVisible = !string.IsNullOrWhiteSpace(_agentInfo.Facebook);
@@ -111,7 +111,7 @@ namespace LorvoNo.Views
 	        }
 	    }
 
-	    private void ButtomEmail_OnClicked(object sender, EventArgs e)
+	    private void ButtonEmail_OnClicked(object sender, EventArgs e)
 	    {
             var emailMessenger = CrossMessaging.Current.EmailMessenger;
 	        if (emailMessenger.CanSendEmail)
