@@ -28,7 +28,7 @@ namespace LorvoNo.Views
             CloseWhenBackgroundIsClicked = false;
         }
 
-        private async void LoginButton_OnClicked(object sender, EventArgs e)
+        private async void ButtonCreate_OnClicked(object sender, EventArgs e)
         {
             try
             {
