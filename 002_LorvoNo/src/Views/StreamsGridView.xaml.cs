@@ -29,13 +29,13 @@ namespace LorvoNo.Views
 
             _loadingOverlay = new LoadingOverlay(RootGrid);
 
-            var toolbarItem = new ToolbarItem { Text = "Go live", Priority = 0 };
-            toolbarItem.Clicked += ToolbarItemGoLiveOnClicked;
-            ToolbarItems.Add(toolbarItem);
+            var toolbarItemGoLive = new ToolbarItem { Text = "Go live", Priority = 0 };
+            toolbarItemGoLive.Clicked += ToolbarItemGoLiveOnClicked;
+            ToolbarItems.Add(toolbarItemGoLive);
 
-            var toolbarItem1 = new ToolbarItem {Text = "Refresh", Priority = 0};
-            toolbarItem1.Clicked += ToolbarItemRefreshOnClicked;
-            ToolbarItems.Add(toolbarItem1);
+            var toolbarItemRefresh = new ToolbarItem {Text = "Refresh", Priority = 0};
+            toolbarItemRefresh.Clicked += ToolbarItemRefreshOnClicked;
+            ToolbarItems.Add(toolbarItemRefresh);
 
             tapGestureRecognizer = new TapGestureRecognizer();
             tapGestureRecognizer.Tapped += ItemClicked;
