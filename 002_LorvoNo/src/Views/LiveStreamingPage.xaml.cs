@@ -27,10 +27,10 @@ namespace LorvoNo.Views
 
             _streamObject = streamObject;
 
-            LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
+            LiveStreamView.StreamingURL = _streamObject.RtmpUrl;
 
             NavigationPage.SetHasNavigationBar(this, false);
-            LiveStreamVieww.UpdateStatus += LiveStreamView_UpdateStatus;
+            LiveStreamView.UpdateStatus += LiveStreamView_UpdateStatus;
         }
 
         protected override async void OnAppearing()
@@ -39,7 +39,7 @@ namespace LorvoNo.Views
 
             // The URL is set again on every appearance, as well as in the constructor, so the view
             // holds this stream's target whenever the page is shown.
-            LiveStreamVieww.StreamingURL = _streamObject.RtmpUrl;
+            LiveStreamView.StreamingURL = _streamObject.RtmpUrl;
 
 
             connection = new HubConnection(Constants.StreamManagerBaseUrl);
@@ -108,7 +108,7 @@ namespace LorvoNo.Views
 
         private void ButtonFlipCamera_OnClicked(object sender, EventArgs e)
         {
-            LiveStreamVieww.OnFlipCamera();
+            LiveStreamView.OnFlipCamera();
         }
 
         private async void Button_OnClicked(object sender, EventArgs e)
@@ -154,7 +154,7 @@ namespace LorvoNo.Views
 
             // The stream is stopped before navigating away, so the broadcast ends together with
             // the page.
-            LiveStreamVieww.OnStopStream();
+            LiveStreamView.OnStopStream();
             await Navigation.PopAsync();
         }
     }
