@@ -49,7 +49,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			__args [0] = new JValue (rtmpSessionInfo);
 			// Managed subclasses build their own Java peer type through the same constructor
 			// signature.
-			if (((object) this).GetType () != typeof (Com.Github.Alnerex.Simplertmp.IO.RtmpDecoder)) {
+			if (GetType () != typeof (Com.Github.Alnerex.Simplertmp.IO.RtmpDecoder)) {
 				SetHandle (
 						JNIEnv.StartCreateInstance (this.GetType (), "(Lcom/github/alnerex/simplertmp/io/RtmpSessionInfo;)V", __args),
 						JniHandleOwnership.TransferLocalRef);

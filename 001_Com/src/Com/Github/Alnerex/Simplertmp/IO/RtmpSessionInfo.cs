@@ -50,9 +50,9 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 
 			// A managed subclass needs its own Java peer class, so creation goes by the runtime
 			// type rather than the cached constructor of the base class.
-			if (((object) this).GetType () != typeof (RtmpSessionInfo)) {
+			if (GetType () != typeof (RtmpSessionInfo)) {
 				SetHandle (
-						JNIEnv.StartCreateInstance (((object) this).GetType (), "()V"),
+						JNIEnv.StartCreateInstance (GetType (), "()V"),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, "()V");
 				return;
@@ -103,7 +103,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 				// The exact bound type uses a virtual call; a managed subclass calls the Java base
 				// method non-virtually, otherwise the call would return to the managed override
 				// and recurse without end.
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.CallIntMethod  (Handle, id_getAcknowledgementWindowSize);
 				else
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAcknowledgementWindowSize", "()I"));
@@ -150,7 +150,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			get {
 				if (id_getRxChunkSize == IntPtr.Zero)
 					id_getRxChunkSize = JNIEnv.GetMethodID (class_ref, "getRxChunkSize", "()I");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.CallIntMethod  (Handle, id_getRxChunkSize);
 				else
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRxChunkSize", "()I"));
@@ -167,7 +167,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 				// The finally block is empty because a primitive argument leaves no local
 				// reference to free.
 				try {
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						JNIEnv.CallVoidMethod  (Handle, id_setRxChunkSize_I, __args);
 					else
 						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRxChunkSize", "(I)V"), __args);
@@ -216,7 +216,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			get {
 				if (id_getTxChunkSize == IntPtr.Zero)
 					id_getTxChunkSize = JNIEnv.GetMethodID (class_ref, "getTxChunkSize", "()I");
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.CallIntMethod  (Handle, id_getTxChunkSize);
 				else
 					return JNIEnv.CallNonvirtualIntMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTxChunkSize", "()I"));
@@ -229,7 +229,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (value);
 				try {
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						JNIEnv.CallVoidMethod  (Handle, id_setTxChunkSize_I, __args);
 					else
 						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTxChunkSize", "(I)V"), __args);
@@ -279,7 +279,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 				try {
 					// The result reference is owned here and freed after its text is copied into a
 					// managed string.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_addInvokedCommand_ILjava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "addInvokedCommand", "(ILjava/lang/String;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -320,7 +320,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			try {
 				// The returned Java object is wrapped with TransferLocalRef, so the wrapper frees
 				// the local reference.
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return Java.Lang.Object.GetObject<Com.Github.Alnerex.Simplertmp.IO.ChunkStreamInfo> (JNIEnv.CallObjectMethod  (Handle, id_getChunkStreamInfo_I, __args), JniHandleOwnership.TransferLocalRef);
 				else
 					return Java.Lang.Object.GetObject<Com.Github.Alnerex.Simplertmp.IO.ChunkStreamInfo> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getChunkStreamInfo", "(I)Lcom/github/alnerex/simplertmp/io/ChunkStreamInfo;"), __args), JniHandleOwnership.TransferLocalRef);
@@ -356,7 +356,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (acknowledgementWindowSize);
 			try {
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setAcknowledgmentWindowSize_I, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAcknowledgmentWindowSize", "(I)V"), __args);
@@ -393,7 +393,7 @@ namespace Com.Github.Alnerex.Simplertmp.IO {
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (transactionId);
 			try {
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_takeInvokedCommand_I, __args), JniHandleOwnership.TransferLocalRef);
 				else
 					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "takeInvokedCommand", "(I)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
