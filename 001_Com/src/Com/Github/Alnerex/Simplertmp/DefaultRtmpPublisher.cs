@@ -147,11 +147,7 @@ namespace Com.Github.Alnerex.Simplertmp
 		static IntPtr n_GetVideoFrameCacheNumber (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Com.Github.Alnerex.Simplertmp.DefaultRtmpPublisher> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			try {
-				// The empty finally block has no effect on the result.
-				return JNIEnv.ToLocalJniHandle (__this.VideoFrameCacheNumber);
-			} finally {
-			}
+			return JNIEnv.ToLocalJniHandle (__this.VideoFrameCacheNumber);
 		}
 		#pragma warning restore 0169
 
