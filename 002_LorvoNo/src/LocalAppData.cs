@@ -97,9 +97,7 @@ namespace LorvoNo
 				return _categoriesCache;
 			}
 
-			{
-				_categoriesCache = await ServerHelper.FetchCategories();
-			}
+			_categoriesCache = await ServerHelper.FetchCategories();
 
 			// Only a non-empty list is stored, so an empty or failed fetch neither overwrites the
 			// saved list nor resets its age.
